@@ -1,0 +1,58 @@
+// Plays the host's part: builds a game's objects the way its scene would, then runs frames with the
+// keys given on the command line, e.g. `golf space:18 -:300`.
+using System;
+using System.Linq;
+using UnityEngine;
+
+public static class Scenes
+{
+	public static void Main(string[] args)
+	{
+		Play(args[0], args.Skip(1).ToArray());
+	}
+
+	// Each step is KEYS:FRAMES, the keys joined by '+' or '-' for none.
+	public static void Play(string game, params string[] steps)
+	{
+		Build(game);
+		foreach (var step in steps)
+		{
+			var parts = step.Split(':');
+			var keys = parts[0] == "-" ? new string[0] : parts[0].Split('+');
+			for (int i = 0; i < int.Parse(parts[1]); i++)
+			{
+				if (!Scene.Step(keys))
+				{
+					return;
+				}
+			}
+		}
+	}
+
+	public static void Build(string game)
+	{
+		Scene.New();
+		switch (game)
+		{
+		case "golf":
+			var hole = Make("Hole", 0, 8.5f);
+			var ball = Make("Ball", 0, 1.5f);
+			ball.AddComponent<Ball>().hole = hole;
+			var club = Make("Club", -0.15f, 1.5f).AddComponent<Club>();
+			club.ball = ball;
+			club.hole = hole;
+			Make("ScoreText", 0, 0).AddComponent<UnityEngine.UI.Text>();
+			Make("VictoryText", 0, 0).AddComponent<UnityEngine.UI.Text>();
+			break;
+		default:
+			throw new ArgumentException("no such game: " + game);
+		}
+	}
+
+	static GameObject Make(string name, float x, float y)
+	{
+		var obj = new GameObject(name);
+		obj.transform.position = new Vector3(x, y, 0);
+		return obj;
+	}
+}

@@ -44,14 +44,32 @@ public static class Scenes
 			Make("ScoreText", 0, 0).AddComponent<UnityEngine.UI.Text>();
 			Make("VictoryText", 0, 0).AddComponent<UnityEngine.UI.Text>();
 			break;
+		case "baloon":
+			Make("Baloon", 0, 0).AddComponent<Baloon>().score = Make("Score", 0, 0).AddComponent<UnityEngine.UI.Text>();
+			break;
+		case "bird":
+			var bird = Make("Bird", 0, 0).AddComponent<Bird>();
+			bird.scoreText = Make("ScoreText", 0, 0).AddComponent<UnityEngine.UI.Text>();
+			// Each block carries its pipe 6 to its right, at its gap's centre; the blocks keep an even
+			// spacing as they wrap back to -2.5.
+			foreach (var x in new[] { -2.5f, 2.25f })
+			{
+				var block = Make("Block", x, 0);
+				var pipe = Make("Pipe", x + 6, 0, block).AddComponent<Pipe>();
+				pipe.Bird_elem = bird.gameObject;
+				pipe.Block_pipe = block;
+				pipe.The_Bird = bird;
+			}
+			break;
 		default:
 			throw new ArgumentException("no such game: " + game);
 		}
 	}
 
-	static GameObject Make(string name, float x, float y)
+	static GameObject Make(string name, float x, float y, GameObject parent = null)
 	{
 		var obj = new GameObject(name);
+		obj.transform.parent = parent?.transform;
 		obj.transform.position = new Vector3(x, y, 0);
 		return obj;
 	}

@@ -61,6 +61,24 @@ public static class Scenes
 				pipe.The_Bird = bird;
 			}
 			break;
+		case "cubes":
+			Make("TextScore", 0, 0).AddComponent<UnityEngine.UI.Text>();
+			// One prefab a lane, above the screen; only the spawner's copies fall.
+			var keys = new[] { KeyCode.A, KeyCode.S, KeyCode.D };
+			var cubes = Make("CubeSpawner", 0, 0).AddComponent<CubeSpawner>().cube = new GameObject[3];
+			for (int i = 0; i < 3; i++)
+			{
+				cubes[i] = new GameObject("Cube", true);
+				cubes[i].transform.position = new Vector3(2 * i - 2, 5, 0);
+				cubes[i].AddComponent<Cube>().key = keys[i];
+			}
+			break;
+		case "pong":
+			// Outside the field, so that the first frame respawns the ball at the centre.
+			var pongBall = Make("Ball", 9, 0).AddComponent<PongBall>();
+			Make("Left", -6.5f, 0).AddComponent<Player>().Ball = pongBall;
+			Make("Right", 6.5f, 0).AddComponent<Player>().Ball = pongBall;
+			break;
 		default:
 			throw new ArgumentException("no such game: " + game);
 		}

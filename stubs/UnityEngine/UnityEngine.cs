@@ -163,7 +163,7 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		Escape
+		A, D, S, Escape
 	}
 
 	public static class Input

@@ -118,7 +118,8 @@ namespace UnityEngine
 		// Turns by z degrees about z, the one axis that the 2D scripts turn.
 		public void Rotate(float x, float y, float z)
 		{
-			float s = (float)System.Math.Sin(z * System.Math.PI / 360), c = (float)System.Math.Cos(z * System.Math.PI / 360);
+			double half = z * System.Math.PI / 360;
+			float s = (float)System.Math.Sin(half), c = (float)System.Math.Cos(half);
 			var q = rotation;
 			rotation = new Quaternion(q.x * c + q.y * s, q.y * c - q.x * s, q.z * c + q.w * s, q.w * c - q.z * s);
 		}

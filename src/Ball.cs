@@ -28,7 +28,7 @@ public class Ball : MonoBehaviour
 	}
 	else if (transform.localScale.x > 0)
 	{
-		transform.localScale -= new Vector3(0.01f, 0.01f, 1);
+		transform.localScale -= new Vector3(0.01f, 0.01f, 0);
 	}
     }
 

@@ -37,8 +37,7 @@ public class Bird : MonoBehaviour
 	}
 	else
 	{
-		// An all-zero quaternion is assigned here, as in Update.
-		transform.rotation = new Quaternion(0,0,0,0);
+		transform.rotation = new Quaternion(0,0,0,1);
 	}	
 
 
@@ -88,7 +87,7 @@ scoreText.text = "Score: " + Score + "\nTime: " + Mathf.RoundToInt(Time.time - S
 		{
 			// Blocks another flap for 20 frames.
 			Delay = 20;
-			transform.rotation = new Quaternion(0,0,0,0);
+			transform.rotation = new Quaternion(0,0,0,1);
 			Time_anime = 42;
 		}
 		
